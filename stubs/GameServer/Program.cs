@@ -40,7 +40,6 @@ namespace GameServer
                     response.StatusCode = 404;
                     break;
             }
-            Console.WriteLine(context.Request.Url + " -> " + response.StatusCode);
             response.ContentLength64 = body.Length;
             body.WriteTo(response.OutputStream);
             response.Close();
