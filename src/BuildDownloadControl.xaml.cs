@@ -45,6 +45,11 @@ namespace CWClientLauncher
         private void DownloadCompletedCallback(object sender,AsyncCompletedEventArgs e)
         {
             _webClient.Dispose();
+            _downloadCompleted = true;
+            if (e.Error != null) {
+                TextBlock.Text = e.Error.Message;
+                return;
+            }
             using (ZipFile zip = ZipFile.Read(BuildZipPath)) {
                 foreach (var entry in zip) {
                     entry.Extract(Directory.GetCurrentDirectory(), ExtractExistingFileAction.OverwriteSilently);
@@ -59,7 +64,7 @@ namespace CWClientLauncher
             ProgressBar.Dispatcher.BeginInvoke(
                 System.Windows.Threading.DispatcherPriority.Normal, 
                 new StringArgDelegate((string text) => { ProgressBar.Value = e.ProgressPercentage; }), 
-                DownloadtextBuilder.ToString());
+                string.Empty);
         }
 
         private StringBuilder _downloadtextBuilder;
@@ -69,12 +74,14 @@ namespace CWClientLauncher
             get { return _downloadtextBuilder ?? (_downloadtextBuilder = new StringBuilder()); }
         }
 
+        private volatile bool _downloadCompleted;
+
         private int _downloadDotCounter;
         private const int DownloadMaxDots = 3;
 
         private void AnimateText()
         {
-            while (true) {
+            while (!_downloadCompleted) {
                 DownloadtextBuilder.Clear();
                 DownloadtextBuilder.Append(Properties.Resources.NewVersionEnabled);
                 for (int i = 0; i < _downloadDotCounter; i++) {

@@ -20,7 +20,16 @@ namespace CWClientLauncher
         public VersionCheckingControl()
         {
             InitializeComponent();
-            (new NoArgsDelegate(CheckVersion)).BeginInvoke(null, null);
+            var checkVersion = new NoArgsDelegate(CheckVersion);
+            checkVersion.BeginInvoke(result => {
+                try {
+                    checkVersion.EndInvoke(result);
+                }
+                catch (Exception e) {
+                    TextBlock.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
+                        new StringArgDelegate((text) => TextBlock.Text = text), e.Message);
+                }
+            }, null);
         }
 
         private void CheckVersion()
@@ -62,8 +71,9 @@ namespace CWClientLauncher
                 if (responseStream == null) {
                     return -1;
                 }
-                var sr = new StreamReader(responseStream);
-                sb.Append(sr.ReadToEnd());
+                using (var sr = new StreamReader(responseStream)) {
+                    sb.Append(sr.ReadToEnd());
+                }
 
                 Regex r = new Regex(@"[0-9]*\.?[0-9]+");                
                 
