@@ -17,7 +17,7 @@ namespace CWClientLauncher
     public partial class BuildDownloadControl
     {
         private WebClient _webClient;
-        private const string BuildUri = "http://cdn-01.game.example/standalone/Build.zip";
+        private const string BuildUri = MainWindow.CdnUrl + "Build.zip";
 
         private string BuildZipPath
         {
